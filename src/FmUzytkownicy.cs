@@ -123,6 +123,8 @@ namespace SelroTro.Uzytkownicy
             StworzSlownikUprawnien();
             var autoComplete = new AutoCompleteStringCollection();
             autoComplete.AddRange(uprawnieniaNumerKod.Values.ToArray());
+            edKod.AutoCompleteCustomSource = autoComplete;
+            edKod.AutoCompleteSource = AutoCompleteSource.CustomSource;
 
             anDodaj = ActionList.Dodaj("anDodaj", null, cmiDodaj, btDodaj, ProfiResource.Dodaj + " (CTRL-N)", ProfiResource.Dodaj + " (CTRL-N)", "ADM");
             anEdytuj = ActionList.Dodaj("anEdytuj", null, cmiEdytuj, btEdytuj, ProfiResource.EdytujPrzegladaj + " (Enter)", ProfiResource.EdytujPrzegladaj + " (ENTER)", "ADM");
@@ -274,7 +276,7 @@ namespace SelroTro.Uzytkownicy
 
         private void btDodaj_Click(object sender, System.EventArgs e)
         {
-            FmEdycjaUzytkownika dg = new FmEdycjaUzytkownika(CLUzytkownik.Tryb.Dodawanie);
+            FmEdycjaUzytkownika dg = new FmEdycjaUzytkownika(CLUzytkownik.Tryb.Dodaj);
             if (dg.ShowDialog() == DialogResult.OK)
                 WczytajDane('W');
         }
@@ -282,7 +284,7 @@ namespace SelroTro.Uzytkownicy
         private void btEdytuj_Click(object sender, System.EventArgs e)
         {
             CLUzytkownik uzyt = (CLUzytkownik)tvUzytkownicy.SelectedItems[0].Tag;
-            FmEdycjaUzytkownika dg = new FmEdycjaUzytkownika(uzyt, CLUzytkownik.Tryb.Edytowanie);
+            FmEdycjaUzytkownika dg = new FmEdycjaUzytkownika(uzyt, CLUzytkownik.Tryb.Edytuj);
             if (dg.ShowDialog() == DialogResult.OK)
                 WczytajDane('W');
             UstawPrzyciski();
@@ -951,6 +953,8 @@ namespace SelroTro.Uzytkownicy
 
         private void cmiKopiuj_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            // The item's Tag holds the number of the profile whose permissions are copied.
+            _treeModification.SelectGroupsPermissions(clvUprawnienia, permissionListView.AllGroupsPermissions, (int)e.ClickedItem.Tag);
         }
 
         /// <summary>
