@@ -17,7 +17,7 @@ istnieje=$(jako_postgres psql -tAc "SELECT 1 FROM pg_database WHERE datname = '$
 if [ "$istnieje" = "1" ] && [ "${2:-}" != "--od-nowa" ]; then
     exit 0
 fi
-jako_postgres dropdb --if-exists "$baza"
+jako_postgres dropdb --if-exists "$baza" 2>/dev/null
 jako_postgres createdb -O selrotro "$baza"
 for plik in "$tu"/0*.sql; do
     PGPASSWORD=selrotro psql -q -h localhost -U selrotro -d "$baza" -v ON_ERROR_STOP=1 -f "$plik" >/dev/null
