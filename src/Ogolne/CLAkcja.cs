@@ -25,14 +25,17 @@ namespace SelroTro.Ogolne
             przycisk.ToolTipText = podpowiedz;
         }
 
+        /// <summary>
+        /// An action stays off for a user without the right to it, whatever the form asks.
+        /// </summary>
         public bool Enabled
         {
             get { return wlaczona; }
             set
             {
-                wlaczona = value;
-                pozycjaMenu.Enabled = value;
-                przycisk.Enabled = value;
+                wlaczona = value && Prawo;
+                pozycjaMenu.Enabled = wlaczona;
+                przycisk.Enabled = wlaczona;
             }
         }
 
