@@ -822,6 +822,7 @@ namespace SelroTro.Uzytkownicy
                 {
                     if (test.Any(a => a) || string.IsNullOrEmpty(text))
                     {
+                        isSuccess = true;
                         lv.Visible = true;
                         lv.Expand();
                     }
@@ -866,6 +867,7 @@ namespace SelroTro.Uzytkownicy
             {
                 if (test.Any(a => a) || string.IsNullOrEmpty(text))
                 {
+                    isSuccess = true;
                     lv.Visible = true;
                     lv.Expand();
                 }
@@ -884,10 +886,6 @@ namespace SelroTro.Uzytkownicy
 
         private void btZapisz_Click(object sender, System.EventArgs e)
         {
-            // A fresh list is used on every save, so edits collected earlier while switching
-            // profiles are replaced by what AddModificedPositions gathers now.
-            modifiedGroupPermissions = new List<ModifiedGroupPermissions>();
-
             switch (tryb)
             {
                 case TrybFormatki.ObslugaUzytkownika:

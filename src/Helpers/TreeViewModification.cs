@@ -18,7 +18,7 @@ namespace SelroTro.Uzytkownicy.Helpers
     {
         /// <summary>
         /// Only the rows of the selected group are used, so a code held by another group never
-        /// ticks a box here. Each top-level item is recalculated after its subtree has been set.
+        /// ticks a box here.
         /// </summary>
         internal void SelectGroupsPermissions(ContainerListView clv, List<GroupPermissions> groupsPermissions, int selectedGroupID)
         {
@@ -31,8 +31,6 @@ namespace SelroTro.Uzytkownicy.Helpers
                 // CheckState cast to int (Unchecked 0, Checked 1, Indeterminate 2). It is not a
                 // count of leaves.
                 int maxCountOfChecks = SetGroupPermission(item, ref currentCheckNumber, "", _currentGroupPermissions);
-
-                item.CheckBoxState = SetCheckBoxState(maxCountOfChecks, item.Items.Count);
             }
         }
 
@@ -65,9 +63,8 @@ namespace SelroTro.Uzytkownicy.Helpers
             //Sprawdzamy czy obiekt już przechowuje jakieś inne obiekty na liście.
             if (item.Items.Count > 0)
             {
-                // Counts the direct children. The parent is Checked only when their state sum
-                // equals this count. For example, 3 children with 3 checked gives Checked; 2 of 3
-                // checked gives 2 ≠ 3, which is Indeterminate.
+                // The parent is Checked when all its direct children are, Unchecked when all are,
+                // and Indeterminate otherwise.
                 int checkNumber = 0;
                 maxCountOfChecks = 0;
 
@@ -84,7 +81,7 @@ namespace SelroTro.Uzytkownicy.Helpers
                 }
 
                 //Sprawdzenie w jakim stanie powinien być checkbox dla tego elementu.
-                item.CheckBoxState = (checkNumber == maxCountOfChecks) ? CheckState.Checked : (maxCountOfChecks == 0) ? CheckState.Unchecked : CheckState.Indeterminate;
+                item.CheckBoxState = item.Items.All(i => i.CheckBoxState == CheckState.Checked) ? CheckState.Checked : item.Items.All(i => i.CheckBoxState == CheckState.Unchecked) ? CheckState.Unchecked : CheckState.Indeterminate;
                 number += (int)item.CheckBoxState;
                 return maxCountOfChecks;
             }
@@ -113,10 +110,6 @@ namespace SelroTro.Uzytkownicy.Helpers
             {
                 int currentChekNumber = 0;
                 int maxCountOfChecks = SetUserPermission(item, ref currentChekNumber, "", permissionObjects, _branchesDictionary);
-
-                // Same rule as in the nested items: the state sum is compared with the number of
-                // direct children.
-                item.CheckBoxState = (maxCountOfChecks == item.Items.Count) ? CheckState.Checked : (maxCountOfChecks == 0) ? CheckState.Unchecked : CheckState.Indeterminate;
             }
         }
 
@@ -136,7 +129,9 @@ namespace SelroTro.Uzytkownicy.Helpers
                     currentCheckNumber++;
                 }
 
-                item.CheckBoxState = (currentCheckNumber == maxCountOfChecks) ? CheckState.Checked : (maxCountOfChecks == 0) ? CheckState.Unchecked : CheckState.Indeterminate;
+                // Same rule as for a profile's tree: Checked when all direct children are,
+                // Unchecked when none are, Indeterminate otherwise.
+                item.CheckBoxState = item.Items.All(i => i.CheckBoxState == CheckState.Checked) ? CheckState.Checked : item.Items.All(i => i.CheckBoxState == CheckState.Unchecked) ? CheckState.Unchecked : CheckState.Indeterminate;
                 number += (int)item.CheckBoxState;
                 return maxCountOfChecks;
             }
@@ -213,9 +208,9 @@ namespace SelroTro.Uzytkownicy.Helpers
                         .Where(w => w.Code == rawData[1])
                         .FirstOrDefault();
 
-                    // A checked leaf whose code already exists needs no change and is skipped
-                    // entirely.
-                    if (citem.CheckBoxState != CheckState.Checked || existFound == null)
+                    // A checked leaf whose code already exists needs no change, unless an earlier
+                    // action for it is to be undone.
+                    if (citem.CheckBoxState != CheckState.Checked || existFound == null || modifiedGroupPermissions.Any(a => a.Code == rawData[1] && a.GroupID == groupID))
                     {
                         //Dodawanie nieodznaczonego ptaszka.
                         if (citem.CheckBoxState == CheckState.Unchecked && existFound != null)

@@ -77,6 +77,7 @@ namespace SelroTro.Uzytkownicy.Tests
                 Assert.Equal(new[] { true, false, true, true, false, false, false },
                     new[] { Zaznaczone(fm, "FSP", "CEN"), Zaznaczone(fm, "FSP", "KRK"), Zaznaczone(fm, "KON", "WAW"), Zaznaczone(fm, "ADM", "CEN"),
                         Zaznaczone(fm, "ADM", "KRK"), Zaznaczone(fm, "ART", "WAW"), Zaznaczone(fm, "PRF", "CEN") });
+                Assert.Equal(CheckState.Indeterminate, clv.Items[0].Items[0].CheckBoxState);
 
                 Zaznacz(fm, "FSP", "CEN", false);
                 Zaznacz(fm, "FSP", "KRK", true);
@@ -94,6 +95,9 @@ namespace SelroTro.Uzytkownicy.Tests
                 var zmiana = new TabControlCancelEventArgs(Pole<TabPage>(fm, "tpGrupy"), 0, false, TabControlAction.Deselecting);
                 Odpowiedz(() => Wywolaj(fm, "tabControl1_Deselecting", zmiana), Komunikat(Pytanie, DialogResult.Cancel));
                 Assert.True(zmiana.Cancel);
+
+                Pole<TextBox>(fm, "edKod").Text = "ADM";
+                Assert.True(clv.Items[0].Visible && !clv.Items[1].Visible);
             });
         }
 
