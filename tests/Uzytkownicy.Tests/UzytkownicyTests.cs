@@ -148,7 +148,7 @@ namespace SelroTro.Uzytkownicy.Tests
             Wywolaj(dg, "btUprawnienie_Click");
             profil.SelectedValue = 1;
             Func<object> stan = () => Liczba("SELECT nazwisko_imie || '|' || nr_profilu || '|' || (SELECT count(*) FROM uprawnienia_uzytkownika WHERE uzyt_id = @p0) " +
-                "|| '|' || (SELECT count(*) FROM historia_zmian WHERE rekord_id = @p0) FROM uzytkownicy WHERE uzyt_id = @p0", u.Uzyt_id);
+                "|| '|' || (SELECT count(*) FROM historia_zmian WHERE tabela = 'U_UPRAWNIENIE_UZYTKOWNIK' AND rekord_id = @p0) FROM uzytkownicy WHERE uzyt_id = @p0", u.Uzyt_id);
 
             Zapisz(dg, ZmianaProfilu(DialogResult.Cancel));
             Assert.Equal(DialogResult.None, dg.DialogResult);
