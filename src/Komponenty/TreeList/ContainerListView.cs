@@ -17,7 +17,7 @@ namespace SelroTro.Komponenty.TreeList
     {
         private const int Wciecie = 16;
         private static readonly Keys[] KlawiszeListy =
-            { Keys.Up, Keys.Down, Keys.Left, Keys.Right, Keys.PageUp, Keys.PageDown, Keys.Home, Keys.End, Keys.Enter };
+            { Keys.Up, Keys.Down, Keys.Enter };
 
         private readonly VScrollBar pasek = new VScrollBar();
         private readonly List<ContainerListViewItem> zaznaczone = new List<ContainerListViewItem>();
@@ -344,8 +344,8 @@ namespace SelroTro.Komponenty.TreeList
         }
 
         /// <summary>
-        /// KeyDown handlers see every key first; what they leave unhandled moves the selection
-        /// (arrows, pages, Home, End) or expands and collapses (Right, Left).
+        /// KeyDown handlers see every key first; Up and Down they leave unhandled move the
+        /// selection.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -362,26 +362,6 @@ namespace SelroTro.Komponenty.TreeList
                 case Keys.Down:
                     nowy = biezacy + 1;
                     break;
-                case Keys.PageUp:
-                    nowy = biezacy - WierszeNaStronie;
-                    break;
-                case Keys.PageDown:
-                    nowy = biezacy + WierszeNaStronie;
-                    break;
-                case Keys.Home:
-                    nowy = 0;
-                    break;
-                case Keys.End:
-                    nowy = Wiersze.Count - 1;
-                    break;
-                case Keys.Right:
-                case Keys.Left:
-                    if (biezacy >= 0 && e.KeyCode == Keys.Right)
-                        Wiersze[biezacy].Item.Expand();
-                    else if (biezacy >= 0)
-                        Wiersze[biezacy].Item.Collapse();
-                    e.Handled = true;
-                    return;
                 default:
                     return;
             }

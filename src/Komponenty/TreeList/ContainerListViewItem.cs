@@ -18,10 +18,6 @@ namespace SelroTro.Komponenty.TreeList
         private Color kolor;
         private NullableBoolean wymusDzieci;
 
-        public ContainerListViewItem() : this("")
-        {
-        }
-
         public ContainerListViewItem(string text)
         {
             SubItems = new ContainerListViewSubItemCollection(this);
