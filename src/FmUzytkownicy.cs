@@ -1050,6 +1050,8 @@ namespace SelroTro.Uzytkownicy
                 Teksty.Blad((int)CLTeksty.NieZapisanoUprawnieniaUzytkownik);
                 return;
             }
+            // The saved set is read back, so later comparisons and the filter use it.
+            btOdswiezPref_Click(this, new EventArgs());
             Teksty.Informacja(Teksty.ZwrocTekst((int)CLTeksty.ZapisanoInformacjaUprawnienia).Replace("{0}", this.uzytkownik.NazwiskoImie));
         }
 

@@ -136,6 +136,12 @@ namespace SelroTro.Uzytkownicy.Tests
 
                 Odpowiedz(() => Wywolaj(fm, "btZapiszPref_Click"), Komunikat(Tekst(2010).Replace("{0}", u.NazwiskoImie)));
                 Assert.Equal("AGD,KOM", string.Join(",", new ZWUprawnienia().ZwrocUprawnieniaPrefiks(u.Uzyt_id)));
+                zmiana.Cancel = false;
+                Odpowiedz(() => Wywolaj(fm, "tabControl1_Deselecting", zmiana));
+                Assert.False(zmiana.Cancel);
+                tylkoWybrane.Checked = true;
+                Assert.Equal(new[] { "AGD", "KOM" }, clv.Items.Select(i => i.Text));
+                tylkoWybrane.Checked = false;
 
                 Liczba("INSERT INTO uprawnienia_prefiks VALUES (@p0, 'OGR')", u.Uzyt_id);
                 Wywolaj(fm, "btOdswiezPref_Click");
