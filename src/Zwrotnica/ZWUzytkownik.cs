@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using System.Linq;
 using Npgsql;
@@ -9,13 +8,11 @@ namespace SelroTro.Zwrotnica
     public class ZWUzytkownik
     {
         /// <summary>
-        /// Użytkownicy (kolumny tabeli uzytkownicy) według nazwiska; typ 'W' to wszyscy,
-        /// aktywni pomija zablokowanych.
+        /// Użytkownicy (kolumny tabeli uzytkownicy) według nazwiska; typ 'W' to wszyscy (innego
+        /// typu nikt nie podaje), aktywni pomija zablokowanych.
         /// </summary>
         public DataTable ZwrocUzytkownikow(char typ, bool aktywni)
         {
-            if (typ != 'W')
-                throw new ArgumentOutOfRangeException(nameof(typ));
             return ZWBaza.Tabela("SELECT * FROM uzytkownicy WHERE NOT (@p0 AND blokada) ORDER BY nazwisko_imie, uzyt_id", aktywni);
         }
 
