@@ -107,7 +107,7 @@ namespace SelroTro.Uzytkownicy.Tests
         /// <summary>
         /// Runs the call and answers each modal form it opens, in order, with the next answer. A
         /// form an answer leaves open is closed with Cancel. An exception in an answer is thrown
-        /// again after the call.
+        /// again after the call; so is a form that no answer awaits (closed with Cancel too).
         /// </summary>
         public static void Odpowiedz(Action wywolanie, params Action<Form>[] odpowiedzi)
         {
@@ -124,6 +124,8 @@ namespace SelroTro.Uzytkownicy.Tests
                 zegar.Stop();
                 try
                 {
+                    if (kolejka.Count == 0)
+                        throw new InvalidOperationException("Nieoczekiwane okno: " + okno.GetType().Name + " " + okno.Text);
                     kolejka.Dequeue()(okno);
                 }
                 catch (Exception ex)
@@ -132,8 +134,7 @@ namespace SelroTro.Uzytkownicy.Tests
                 }
                 if (!okno.IsDisposed && okno.Visible && okno.DialogResult == DialogResult.None)
                     okno.DialogResult = DialogResult.Cancel;
-                if (kolejka.Count > 0)
-                    zegar.Start();
+                zegar.Start();
             };
             zegar.Start();
             try

@@ -84,6 +84,7 @@ namespace SelroTro.Uzytkownicy.Tests
         {
             ZalogujAdmina();
             string login = NowyLogin();
+            string telefon = "600 100 200 wew. 1234 lub 601 700 800";
             using (var fm = new FmUzytkownicy(null))
             {
                 Odpowiedz(() => Wywolaj(fm, "btDodaj_Click"), okno =>
@@ -92,12 +93,13 @@ namespace SelroTro.Uzytkownicy.Tests
                     Ed(dg, "edNazwiskoImie").Text = "Nowy " + login;
                     Ed(dg, "edLogin").Text = login;
                     Ed(dg, "edHaslo").Text = Ed(dg, "edHaslo2").Text = "tajne";
+                    Ed(dg, "edTelefon").Text = telefon;
                     Pole<ComboBox>(dg, "cbProfil").SelectedValue = 2;
                     Odpowiedz(() => Wywolaj(dg, "btDodaj_Click"), Filia("KRK"));
                     Zapisz(dg);
                 });
-                int id = Convert.ToInt32(Liczba("SELECT uzyt_id FROM uzytkownicy WHERE login = @p0 AND nazwisko_imie = @p1 AND haslo = 'tajne' AND nr_profilu = 2",
-                    login, "Nowy " + login));
+                int id = Convert.ToInt32(Liczba("SELECT uzyt_id FROM uzytkownicy WHERE login = @p0 AND nazwisko_imie = @p1 AND haslo = 'tajne' AND nr_profilu = 2 AND telefon = @p2",
+                    login, "Nowy " + login, telefon));
                 Assert.Equal("2|F|2", Filie(id));
                 Assert.Contains(Lista(fm).Items, i => i.Id == id);
             }
@@ -307,9 +309,11 @@ namespace SelroTro.Uzytkownicy.Tests
         public void OdmowyZapisuNowegoUzytkownika()
         {
             ZalogujAdmina();
+            string login = NowyLogin();
+            int profil = Convert.ToInt32(Liczba("INSERT INTO profile_uprawnien (nazwa) VALUES (@p0) RETURNING nr_profilu", login));
+            ProfileUprawnien.OdswiezProfileUprawnien();
             var dg = new FmEdycjaUzytkownika(CLUzytkownik.Tryb.Dodaj);
             Zapisz(dg, Komunikat(Tekst(854)));
-            string login = NowyLogin();
             Ed(dg, "edLogin").Text = login;
             Ed(dg, "edHaslo").Text = "a";
             Ed(dg, "edHaslo2").Text = "b";
@@ -324,10 +328,12 @@ namespace SelroTro.Uzytkownicy.Tests
             Zapisz(dg, Komunikat(Tekst(345)));
             Assert.Equal(DialogResult.None, dg.DialogResult);
 
-            // telefon varchar(30), the box takes 60: the database refuses ('b'); the branch save
+            // The chosen profile is deleted meanwhile: the database refuses ('b'); the branch save
             // that follows fails for the unsaved user (811) and the dialog ends with Abort.
             Ed(dg, "edLogin").Text = login;
-            Ed(dg, "edTelefon").Text = new string('1', 31);
+            Pole<ComboBox>(dg, "cbProfil").SelectedValue = profil;
+            Liczba("DELETE FROM profile_uprawnien WHERE nr_profilu = @p0", profil);
+            ProfileUprawnien.OdswiezProfileUprawnien();
             Zapisz(dg, Komunikat(Tekst(346)), Komunikat(Tekst(811)));
             Assert.Equal(DialogResult.Abort, dg.DialogResult);
             Assert.Equal(0L, Liczba("SELECT count(*) FROM uzytkownicy WHERE login = @p0", login));
