@@ -263,7 +263,7 @@ namespace SelroTro.Uzytkownicy
             }
 
             // The result codes come from the save calls: 's' shows a notice and keeps the dialog
-            // open, 'b' shows an error and sets Abort but still goes on to save branches, 'a'
+            // open, 'b' shows an error and ends the dialog with Abort, saving no branches, 'a'
             // (Cancel in the profile prompt) returns with nothing saved; any other code goes on to
             // the branch save.
             if (wynik == 's')
@@ -275,6 +275,7 @@ namespace SelroTro.Uzytkownicy
             {
                 Teksty.Blad(346);
                 DialogResult = DialogResult.Abort;
+                return;
             }
             else if (wynik == 'a')
                 return;
@@ -382,8 +383,8 @@ namespace SelroTro.Uzytkownicy
 
         /// <summary>
         /// A locked account cannot be given access, admin, handling flags, permissions or a
-        /// profile; the warning label shows only to administrators. In add mode the permissions
-        /// button stays off whatever the lock state.
+        /// profile; the warning label shows only to administrators, and the permissions button is
+        /// on only for them. In add mode the permissions button stays off whatever the lock state.
         /// </summary>
         private void chbBlokada_CheckedChanged(object sender, EventArgs e)
         {
@@ -391,7 +392,7 @@ namespace SelroTro.Uzytkownicy
             chbAdmin.Enabled = !chbBlokada.Checked;
             chbObslugaArt.Enabled = !chbBlokada.Checked;
             chbObslugaKontr.Enabled = !chbBlokada.Checked;
-            btUprawnienia.Enabled = !chbBlokada.Checked;
+            btUprawnienia.Enabled = CLUzytkownik.Uzytkownik.Admin && !chbBlokada.Checked;
             cbProfil.Enabled = !chbBlokada.Checked;
             lbBlokada.Visible = chbBlokada.Checked && CLUzytkownik.Uzytkownik.Admin;
             if (trybEdycji == CLUzytkownik.Tryb.Dodaj)
@@ -423,8 +424,8 @@ namespace SelroTro.Uzytkownicy
         {
             // The permissions dialog gets the profile currently chosen in the combo, which may not
             // be saved yet.
-            FmUzytkownicy form = new FmUzytkownicy(Uzytkownik, (int)cbProfil.SelectedValue);
-            form.ShowDialog();
+            using (FmUzytkownicy form = new FmUzytkownicy(Uzytkownik, (int)cbProfil.SelectedValue))
+                form.ShowDialog();
         }
 
         /// <summary>
@@ -432,11 +433,13 @@ namespace SelroTro.Uzytkownicy
         /// </summary>
         private void btDodaj_Click(object sender, EventArgs e)
         {
-            Slowniki.FmFilie form = new Slowniki.FmFilie(true);
-            if (form.ShowDialog() != DialogResult.OK)
-                return;
-
-            var filia = form.WybranaFilia;
+            CLFilia filia;
+            using (Slowniki.FmFilie form = new Slowniki.FmFilie(true))
+            {
+                if (form.ShowDialog() != DialogResult.OK)
+                    return;
+                filia = form.WybranaFilia;
+            }
             foreach (Komponenty.TreeList.ContainerListViewItem itemT in tvFilie.Items)
             {
                 var filiaT = (CLFilia)itemT.Tag;

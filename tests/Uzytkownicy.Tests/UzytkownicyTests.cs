@@ -224,7 +224,12 @@ namespace SelroTro.Uzytkownicy.Tests
             Assert.False(Pole<Button>(dg, "btZapisz").Enabled);
 
             Zaloguj(NowyUzytkownik().Uzyt_id);
-            Assert.False(Pole<Button>(new FmEdycjaUzytkownika(u, CLUzytkownik.Tryb.Edytuj), "btZapisz").Enabled);
+            var edycja = new FmEdycjaUzytkownika(u, CLUzytkownik.Tryb.Edytuj);
+            Assert.False(Pole<Button>(edycja, "btZapisz").Enabled);
+            // Locking and unlocking the account does not open the permissions to him.
+            Pole<CheckBox>(edycja, "chbBlokada").Checked = true;
+            Pole<CheckBox>(edycja, "chbBlokada").Checked = false;
+            Assert.False(Pole<Button>(edycja, "btUprawnienia").Enabled);
         }
 
         [Fact]
@@ -328,13 +333,13 @@ namespace SelroTro.Uzytkownicy.Tests
             Zapisz(dg, Komunikat(Tekst(345)));
             Assert.Equal(DialogResult.None, dg.DialogResult);
 
-            // The chosen profile is deleted meanwhile: the database refuses ('b'); the branch save
-            // that follows fails for the unsaved user (811) and the dialog ends with Abort.
+            // The chosen profile is deleted meanwhile: the database refuses ('b') and the dialog
+            // ends with Abort, trying no branch save for the unsaved user.
             Ed(dg, "edLogin").Text = login;
             Pole<ComboBox>(dg, "cbProfil").SelectedValue = profil;
             Liczba("DELETE FROM profile_uprawnien WHERE nr_profilu = @p0", profil);
             ProfileUprawnien.OdswiezProfileUprawnien();
-            Zapisz(dg, Komunikat(Tekst(346)), Komunikat(Tekst(811)));
+            Zapisz(dg, Komunikat(Tekst(346)));
             Assert.Equal(DialogResult.Abort, dg.DialogResult);
             Assert.Equal(0L, Liczba("SELECT count(*) FROM uzytkownicy WHERE login = @p0", login));
         }
