@@ -129,8 +129,8 @@ namespace SelroTro.Uzytkownicy
             anDodaj = ActionList.Dodaj("anDodaj", null, cmiDodaj, btDodaj, ProfiResource.Dodaj + " (CTRL-N)", ProfiResource.Dodaj + " (CTRL-N)", "ADM");
             anEdytuj = ActionList.Dodaj("anEdytuj", null, cmiEdytuj, btEdytuj, ProfiResource.EdytujPrzegladaj + " (Enter)", ProfiResource.EdytujPrzegladaj + " (ENTER)", "ADM");
             anUsun = ActionList.Dodaj("anUsun", null, cmiUsun, btUsun, ProfiResource.Usun + " (Del)", ProfiResource.Usun + " (Del)", "ADM");
-            anDodajProfil = ActionList.Dodaj("anDodajProfil", null, cmiDodajProfil, btUsunProfil, ProfiResource.Dodaj + " (CTRL-N)", ProfiResource.Dodaj + " (CTRL-N)", "ADM");
-            anEdytujProfil = ActionList.Dodaj("anEdytujProfil", null, cmiEdytujProfil, btUsunProfil, ProfiResource.EdytujPrzegladaj + " (Enter)", ProfiResource.EdytujPrzegladaj + " (ENTER)", "ADM");
+            anDodajProfil = ActionList.Dodaj("anDodajProfil", null, cmiDodajProfil, btDodajProfil, ProfiResource.Dodaj + " (CTRL-N)", ProfiResource.Dodaj + " (CTRL-N)", "ADM");
+            anEdytujProfil = ActionList.Dodaj("anEdytujProfil", null, cmiEdytujProfil, btEdytujProfil, ProfiResource.EdytujPrzegladaj + " (Enter)", ProfiResource.EdytujPrzegladaj + " (ENTER)", "ADM");
             anUsunProfil = ActionList.Dodaj("anUsunProfil", null, cmiUsunProfil, btUsunProfil, ProfiResource.Usun + " (Del)", ProfiResource.Usun + " (Del)", "ADM");
 
             cmiKopiujUpr.Visible = false;
@@ -935,9 +935,11 @@ namespace SelroTro.Uzytkownicy
             else
             {
                 Teksty.Blad((int) CLTeksty.NieZapisanoUprawnieniaUzytkownik);
+                // Nothing was stored: no history, and the emptied list stops the "Zapisano" notice.
+                userPermissionReadyToSave.Clear();
+                return;
             }
 
-            // History is written whether or not the save above succeeded.
             permissionListView.SaveChangesInUserPermissionHistory(uzyt_id, CLUzytkownik.Uzytkownik.Uzyt_id, permissionListView.AllUsersPermission, userPermissionReadyToSave);
         }
 
@@ -1057,7 +1059,7 @@ namespace SelroTro.Uzytkownicy
 
         private void clvPrefiksy_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && clvPrefiksy.SelectedItems.Count > 0)
             {
                 // Space toggles only the first selected row. An indeterminate row becomes checked.
                 if (clvPrefiksy.SelectedItems[0].CheckBoxState == CheckState.Checked)
@@ -1126,7 +1128,7 @@ namespace SelroTro.Uzytkownicy
                         if (result == DialogResult.Yes)
                             btZapiszPref_Click(sender, new EventArgs());
                         if (result == DialogResult.No)
-                            btOdswiez_Click(sender, new EventArgs());
+                            btOdswiezPref_Click(sender, new EventArgs());
                         if (result == DialogResult.Cancel)
                             e.Cancel = true;
                     }

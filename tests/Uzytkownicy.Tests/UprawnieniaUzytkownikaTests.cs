@@ -98,6 +98,12 @@ namespace SelroTro.Uzytkownicy.Tests
 
                 Pole<TextBox>(fm, "edKod").Text = "ADM";
                 Assert.True(clv.Items[0].Visible && !clv.Items[1].Visible);
+
+                // The user is deleted meanwhile: the refused save says so alone and writes no history.
+                Zaznacz(fm, "PRF", "CEN", true);
+                Liczba("DELETE FROM uzytkownicy WHERE uzyt_id = @p0", u.Uzyt_id);
+                Odpowiedz(() => Wywolaj(fm, "btZapisz_Click"), Komunikat(Tekst(2005)));
+                Assert.Equal(4L, Liczba("SELECT count(*) FROM historia_zmian WHERE tabela = 'U_UPRAWNIENIE_UZYTKOWNIK' AND rekord_id = @p0 AND uzyt_id = 1", u.Uzyt_id));
             });
         }
 
@@ -126,6 +132,8 @@ namespace SelroTro.Uzytkownicy.Tests
                 Odpowiedz(() => Wywolaj(fm, "tabControl1_Deselecting", zmiana));
                 Assert.False(zmiana.Cancel);
 
+                Assert.Empty(clv.SelectedItems);
+                Wywolaj(fm, "clvPrefiksy_KeyDown", new KeyEventArgs(Keys.Space));
                 clv.Items[0].Selected = true;
                 Wywolaj(fm, "clvPrefiksy_KeyDown", new KeyEventArgs(Keys.Space));
                 clv.Items[4].Selected = true;
