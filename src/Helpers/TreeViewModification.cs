@@ -22,15 +22,12 @@ namespace SelroTro.Uzytkownicy.Helpers
         /// </summary>
         internal void SelectGroupsPermissions(ContainerListView clv, List<GroupPermissions> groupsPermissions, int selectedGroupID)
         {
-            List<GroupPermissions> _currentGroupPermissions = groupsPermissions.Where(w => w.GroupID == selectedGroupID).ToList();
+            List<GroupPermissions> currentGroupPermissions = groupsPermissions.Where(w => w.GroupID == selectedGroupID).ToList();
 
             foreach (ContainerListViewItem item in clv.Items)
             {
                 int currentCheckNumber = 0;
-                // The returned value is the sum, over this item's direct children, of each child's
-                // CheckState cast to int (Unchecked 0, Checked 1, Indeterminate 2). It is not a
-                // count of leaves.
-                int maxCountOfChecks = SetGroupPermission(item, ref currentCheckNumber, "", _currentGroupPermissions);
+                SetGroupPermission(item, ref currentCheckNumber, "", currentGroupPermissions);
             }
         }
 
@@ -44,7 +41,7 @@ namespace SelroTro.Uzytkownicy.Helpers
             {
                 return CheckState.Checked;
             }
-            else if (currentCheckNumber > 0 && currentCheckNumber > 0)
+            else if (currentCheckNumber > 0)
             {
                 return CheckState.Indeterminate;
             }
@@ -54,7 +51,9 @@ namespace SelroTro.Uzytkownicy.Helpers
 
         /// <summary>
         /// Sets the box of every node below item and returns the sum of its children's states. It
-        /// also adds this item's own state to number, so the caller can total its children.
+        /// also adds this item's own state to number, so the caller can total its children. The sum
+        /// counts each child's CheckState as an int (Unchecked 0, Checked 1, Indeterminate 2), so it
+        /// is not a count of leaves.
         /// </summary>
         private int SetGroupPermission(ContainerListViewItem item, ref int number, string code, List<GroupPermissions> groupPermission)
         {
@@ -65,9 +64,6 @@ namespace SelroTro.Uzytkownicy.Helpers
             {
                 // The parent is Checked when all its direct children are, Unchecked when all are,
                 // and Indeterminate otherwise.
-                int checkNumber = 0;
-                maxCountOfChecks = 0;
-
                 foreach (ContainerListViewItem i in item.Items)
                 {
                     // The child's code comes from its third column, then the inherited code, then
@@ -77,7 +73,6 @@ namespace SelroTro.Uzytkownicy.Helpers
                     // maxCountOfChecks is passed as the accumulator, so each child adds its state
                     // to it.
                     SetGroupPermission(i, ref maxCountOfChecks, currentCode, groupPermission); //Rekurencyjne przejście po całym drzewie, aż do końca gałęzi.
-                    checkNumber++; //Zwiększam liczbę obiektów do których mogę się odnieść podczas sprawdzeń.
                 }
 
                 //Sprawdzenie w jakim stanie powinien być checkbox dla tego elementu.
@@ -99,34 +94,30 @@ namespace SelroTro.Uzytkownicy.Helpers
         {
             // A leaf is ticked when any row of the given list has the same code. Duplicate rows
             // change nothing.
-            bool result = groupPermission.Where(w => w.Code == code).Any();
+            bool result = groupPermission.Any(w => w.Code == code);
 
             item.CheckBoxState = (result) ? CheckState.Checked : CheckState.Unchecked;
         }
 
-        internal void SelectUsersPermission(ContainerListView clv, List<PermissionObject> permissionObjects, Dictionary<int, CLFilia> _branchesDictionary)
+        internal void SelectUsersPermission(ContainerListView clv, List<PermissionObject> permissionObjects, Dictionary<int, CLFilia> branchesDictionary)
         {
             foreach (ContainerListViewItem item in clv.Items)
             {
-                int currentChekNumber = 0;
-                int maxCountOfChecks = SetUserPermission(item, ref currentChekNumber, "", permissionObjects, _branchesDictionary);
+                int currentCheckNumber = 0;
+                SetUserPermission(item, ref currentCheckNumber, "", permissionObjects, branchesDictionary);
             }
         }
 
-        private int SetUserPermission(ContainerListViewItem item, ref int number, string code, List<PermissionObject> permissionObjects, Dictionary<int, CLFilia> _branchesDictionary)
+        private int SetUserPermission(ContainerListViewItem item, ref int number, string code, List<PermissionObject> permissionObjects, Dictionary<int, CLFilia> branchesDictionary)
         {
             int maxCountOfChecks = 0;
 
             if (item.Items.Count > 0)
             {
-                int currentCheckNumber = 0;
-                maxCountOfChecks = 0;
-
                 foreach (ContainerListViewItem i in item.Items)
                 {
                     string currentCode = Utilities.PreventEmptyString(i.SubItems[2].Text, code, Convert.ToString(item.Tag));
-                    SetUserPermission(i, ref maxCountOfChecks, currentCode, permissionObjects, _branchesDictionary);
-                    currentCheckNumber++;
+                    SetUserPermission(i, ref maxCountOfChecks, currentCode, permissionObjects, branchesDictionary);
                 }
 
                 // Same rule as for a profile's tree: Checked when all direct children are,
@@ -140,7 +131,7 @@ namespace SelroTro.Uzytkownicy.Helpers
                 // The leaf text must equal some branch's Skrot, otherwise First throws. Only the
                 // first permission for that code and branch is used.
                 var lookingObject = permissionObjects
-                    .Where(w => w.Code == code && w.Branch == _branchesDictionary.Values.First(x => x.Skrot == item.Text).FiliaId)
+                    .Where(w => w.Code == code && w.Branch == branchesDictionary.Values.First(x => x.Skrot == item.Text).FiliaId)
                     .FirstOrDefault();
 
                 SetConcreteUserCheckBoxOption(item, lookingObject);
@@ -157,7 +148,7 @@ namespace SelroTro.Uzytkownicy.Helpers
             {
                 // A matching record with AddedType 3 leaves the box unticked. Any other AddedType
                 // ticks it, and no record means unticked.
-                result = (lookingObject.AddedType == 3) ? false : true;
+                result = lookingObject.AddedType != 3;
             }
 
             item.CheckBoxState = (result) ? CheckState.Checked : CheckState.Unchecked;
@@ -199,7 +190,7 @@ namespace SelroTro.Uzytkownicy.Helpers
                 }
                 else 
                 {
-                    ModifiedGroupPermissions added = new ModifiedGroupPermissions();
+                    ModifiedGroupPermissions added;
                     // The Tag must contain '_', and the code is the part after the first one. A
                     // Tag without '_' makes rawData[1] throw.
                     var rawData = citem.Tag.ToString().Split('_');
@@ -271,9 +262,9 @@ namespace SelroTro.Uzytkownicy.Helpers
         internal static void AddModificedPositions(List<ModifiedGroupPermissions> modifiedGroupPermissions, ProfiBiznes.PermissionListView permissionListView, int wybranyProfil, ContainerListView clvUprawnienia)
         {
             //Znajdź wszystkie Grupy do tego o jakie nam chodzi.
-            List<GroupPermissions> _currentGroupPermissions = permissionListView.AllGroupsPermissions.Where(w => w.GroupID == wybranyProfil).ToList();
+            List<GroupPermissions> currentGroupPermissions = permissionListView.AllGroupsPermissions.Where(w => w.GroupID == wybranyProfil).ToList();
             //Po każdym wejściu w dowolny moduł ta metoda zostanie wywołana. Zapamiętuje ona zmodyfikowane pozycje przy wejściu w inny moduł i przy wyjściu całkowicie.
-            modifiedGroupPermissions.AddRange(ModifiedPositions(clvUprawnienia, _currentGroupPermissions, modifiedGroupPermissions, wybranyProfil));
+            modifiedGroupPermissions.AddRange(ModifiedPositions(clvUprawnienia, currentGroupPermissions, modifiedGroupPermissions, wybranyProfil));
         }
 
     }

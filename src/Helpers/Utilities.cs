@@ -43,9 +43,9 @@ namespace SelroTro.Uzytkownicy.Helpers
 
         internal static List<GroupPermissions> GenerateListOfNewGroupPermissions(List<GroupPermissions> allGroupsPermissions, List<ModifiedGroupPermissions> modifiedGroupPermissions, int wybranyProfil)
         {
-            List<GroupPermissions> _staySameWithModifications = new List<GroupPermissions>();
+            List<GroupPermissions> staySameWithModifications = new List<GroupPermissions>();
             // The result starts as a copy, so the caller's list is not modified.
-            _staySameWithModifications.AddRange(allGroupsPermissions);
+            staySameWithModifications.AddRange(allGroupsPermissions);
 
             foreach (var element in modifiedGroupPermissions)
             {
@@ -55,17 +55,17 @@ namespace SelroTro.Uzytkownicy.Helpers
                 // of duplicates.
                 if (element.Action == ModifiedGroupPermissions.ActionType.Add && !existFound)
                 {
-                    _staySameWithModifications.Add(new GroupPermissions() { Code = element.Code, GroupID = element.GroupID, Number = element.Number });
+                    staySameWithModifications.Add(new GroupPermissions() { Code = element.Code, GroupID = element.GroupID, Number = element.Number });
                 }
                 else if (element.Action == ModifiedGroupPermissions.ActionType.Remove)
                 {
                     // First throws if the group does not hold the code. Remove deletes that exact
                     // instance from the copy.
-                    _staySameWithModifications.Remove(allGroupsPermissions.First(f => f.GroupID == element.GroupID && f.Code == element.Code));
+                    staySameWithModifications.Remove(allGroupsPermissions.First(f => f.GroupID == element.GroupID && f.Code == element.Code));
                 }
             }
 
-            return _staySameWithModifications;
+            return staySameWithModifications;
         }
 
         internal static void CleanLists(List<PermissionObject> userPermissionReadyToSave, List<ModifiedGroupPermissions> modifiedGroupPermissions)
