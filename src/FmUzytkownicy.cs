@@ -154,9 +154,9 @@ namespace SelroTro.Uzytkownicy
             var uprawnienia = new ZWUprawnienia();
             uprawnieniaNumerKod = new Dictionary<int, string>();
 
-            foreach (var zwrocSlownikNrKodUprawnieniwa in uprawnienia.ZwrocSlownikNrKodUprawnienia())
+            foreach (var nrKod in uprawnienia.ZwrocSlownikNrKodUprawnienia())
             {
-                var values = zwrocSlownikNrKodUprawnieniwa.Split('|');
+                var values = nrKod.Split('|');
                 // Each entry has the form "number|code". A repeated number makes Dictionary.Add
                 // throw.
                 uprawnieniaNumerKod.Add(Convert.ToInt32(values[0]), values[1]);
@@ -430,7 +430,7 @@ namespace SelroTro.Uzytkownicy
                 }
                 if (!profile.EdytujProfilUprawnien(this.clvProfile.SelectedItems[0].Id, editPermissionProfilePopup.Result))
                 {
-                    Teksty.Blad(380);
+                    Teksty.Blad((int)CLTeksty.ProfilNieZapisany);
                     return;
                 }
                 ProfileUprawnien.OdswiezProfileUprawnien(); //nie usuwać bo wywołuje odświeżenie Dictionary zawierającego profili
@@ -519,11 +519,11 @@ namespace SelroTro.Uzytkownicy
             clvUprawnienia.EndUpdate();
         }
 
-        private static ContainerListViewItem AddItemToCLV(ContainerListViewItem second, ConvertedPermission thirdLevel)
+        private static ContainerListViewItem AddItemToCLV(ContainerListViewItem parent, ConvertedPermission level)
         {
-            var third = new ContainerListViewItem(thirdLevel.Identifier) {Id = thirdLevel.PermissionId};
-            second.Items.Add(third);
-            return third;
+            var child = new ContainerListViewItem(level.Identifier) {Id = level.PermissionId};
+            parent.Items.Add(child);
+            return child;
         }
 
         private void FillContainerListViewItem(ConvertedPermission level, ContainerListViewItem container)
@@ -666,36 +666,36 @@ namespace SelroTro.Uzytkownicy
                     ContinousUserSearchLoop(lv, text, ref isSuccess);
                     break;
                 case TrybFormatki.ObslugaUprawnien:
-                    ContinousLicensesSearchLoop(lv, text, ref isSuccess);
+                    ContinousPermissionsSearchLoop(lv, text, ref isSuccess);
                     break;
             }
 
         }
 
-        private void ContinousLicensesSearchLoop(ContainerListViewItem lv, string text, ref bool isSuccess)
+        private void ContinousPermissionsSearchLoop(ContainerListViewItem lv, string text, ref bool isSuccess)
         {
-            var test = new List<bool>();
+            var matches = new List<bool>();
 
             // Only rows with children are evaluated and hidden. Leaf rows (branches) keep their
             // visibility, and isSuccess passes through them unchanged.
             if (lv.Items.Count > 0)
             {
                 isSuccess = lv.Text.ToUpper().Contains(text);
-                test.Add(isSuccess);
+                matches.Add(isSuccess);
 
                 foreach (ContainerListViewItem containerListViewItem in lv.Items)
                 {
-                    ContinousLicensesSearchLoop(containerListViewItem, text, ref isSuccess);
-                    test.Add(isSuccess);
+                    ContinousPermissionsSearchLoop(containerListViewItem, text, ref isSuccess);
+                    matches.Add(isSuccess);
                 }
 
                 // A row stays visible when it or any descendant matched, or when the filter is
                 // empty.
-                if (test.Any(a => a) || string.IsNullOrEmpty(text))
+                if (matches.Any(a => a) || string.IsNullOrEmpty(text))
                 {
                     isSuccess = true;
 
-                    TurnOnListViewItemVisibility(lv, test);
+                    TurnOnListViewItemVisibility(lv, matches);
                 }
                 else
                 {
@@ -706,26 +706,26 @@ namespace SelroTro.Uzytkownicy
 
         private void ContinousUserSearchLoop(ContainerListViewItem lv, string text, ref bool isSuccess)
         {
-            var test = new List<bool>();
+            var matches = new List<bool>();
 
             // Unlike the branch-mode search, every row here is tested, including leaves.
             isSuccess = lv.Text.ToUpper().Contains(text);
-            test.Add(isSuccess);
+            matches.Add(isSuccess);
 
             if (lv.Items.Count > 0)
             {
                 foreach (ContainerListViewItem containerListViewItem in lv.Items)
                 {
                     ContinousUserSearchLoop(containerListViewItem, text, ref isSuccess);
-                    test.Add(isSuccess);
+                    matches.Add(isSuccess);
                 }
             }
 
-            if (test.Any(a => a) || string.IsNullOrEmpty(text))
+            if (matches.Any(a => a) || string.IsNullOrEmpty(text))
             {
                 isSuccess = true;
 
-                TurnOnListViewItemVisibility(lv, test);
+                TurnOnListViewItemVisibility(lv, matches);
             }
             else
             {
@@ -733,14 +733,14 @@ namespace SelroTro.Uzytkownicy
             }
         }
 
-        private static void TurnOnListViewItemVisibility(ContainerListViewItem lv, List<bool> test)
+        private static void TurnOnListViewItemVisibility(ContainerListViewItem lv, List<bool> matches)
         {
             lv.Visible = true;
-            // test[0] is the row's own match. When it is the only match, the row is collapsed but
+            // matches[0] is the row's own match. When it is the only match, the row is collapsed but
             // still shows an expander, so its children can be opened by hand.
-            if (lv.Items.Count > 0 && test[0])
+            if (lv.Items.Count > 0 && matches[0])
             {
-                if (test.Where(x => x).Count() == 1)
+                if (matches.Count(x => x) == 1)
                 {
                     lv.ForceHasChildren = NullableBoolean.True;
                     lv.Collapse();
@@ -788,39 +788,39 @@ namespace SelroTro.Uzytkownicy
                     ContinousUserSearchLoopOnlyForCode(lv, text, ref isSuccess, isEmpty);
                     break;
                 case TrybFormatki.ObslugaUprawnien:
-                    ContinousLicensesSearchLoopOnlyForCode(lv, text, ref isSuccess, isEmpty);
+                    ContinousPermissionsSearchLoopOnlyForCode(lv, text, ref isSuccess, isEmpty);
                     break;
             }
 
         }
 
-        private void ContinousLicensesSearchLoopOnlyForCode(ContainerListViewItem lv, string text, ref bool isSuccess, bool isEmpty = false)
+        private void ContinousPermissionsSearchLoopOnlyForCode(ContainerListViewItem lv, string text, ref bool isSuccess, bool isEmpty = false)
         {
-            var test = new List<bool>();
+            var matches = new List<bool>();
 
             if (lv.Items.Count > 0)
             {
                 if (!string.IsNullOrEmpty(Convert.ToString(lv.Tag)) && !isEmpty)
                 {
-                    var o = Convert.ToString(lv.Tag);
+                    var tag = Convert.ToString(lv.Tag);
                     // The Tag has the form Identifier_Code. The three characters after the first
                     // underscore are compared with the search text, so "Sprzedaz_ABC" yields
                     // "ABC".
-                    isSuccess = (o.Substring(o.IndexOf('_') + 1, 3) == text);
+                    isSuccess = (tag.Substring(tag.IndexOf('_') + 1, 3) == text);
                 }
                 else
                     isSuccess = false;
 
                 foreach (ContainerListViewItem containerListViewItem in lv.Items)
                 {
-                    ContinousLicensesSearchLoopOnlyForCode(containerListViewItem, text, ref isSuccess, isEmpty);
-                    test.Add(isSuccess);
+                    ContinousPermissionsSearchLoopOnlyForCode(containerListViewItem, text, ref isSuccess, isEmpty);
+                    matches.Add(isSuccess);
                 }
 
                 // With an empty code, every row is made visible again and no row is hidden.
                 if (!isEmpty)
                 {
-                    if (test.Any(a => a) || string.IsNullOrEmpty(text))
+                    if (matches.Any(a => a) || string.IsNullOrEmpty(text))
                     {
                         isSuccess = true;
                         lv.Visible = true;
@@ -842,30 +842,30 @@ namespace SelroTro.Uzytkownicy
 
         private void ContinousUserSearchLoopOnlyForCode(ContainerListViewItem lv, string text, ref bool isSuccess, bool isEmpty = false)
         {
-            var test = new List<bool>();
+            var matches = new List<bool>();
 
             if (!string.IsNullOrEmpty(Convert.ToString(lv.Tag)) && !isEmpty)
             {
-                var o = Convert.ToString(lv.Tag);
-                isSuccess = (o.Substring(o.IndexOf('_') + 1, 3) == text);
+                var tag = Convert.ToString(lv.Tag);
+                isSuccess = (tag.Substring(tag.IndexOf('_') + 1, 3) == text);
             }
             else
                 isSuccess = false;
 
-            test.Add(isSuccess);
+            matches.Add(isSuccess);
 
             if (lv.Items.Count > 0)
             {
                 foreach (ContainerListViewItem containerListViewItem in lv.Items)
                 {
                     ContinousUserSearchLoopOnlyForCode(containerListViewItem, text, ref isSuccess, isEmpty);
-                    test.Add(isSuccess);
+                    matches.Add(isSuccess);
                 }
             }
 
             if (!isEmpty)
             {
-                if (test.Any(a => a) || string.IsNullOrEmpty(text))
+                if (matches.Any(a => a) || string.IsNullOrEmpty(text))
                 {
                     isSuccess = true;
                     lv.Visible = true;
