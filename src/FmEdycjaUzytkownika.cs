@@ -40,7 +40,7 @@ namespace SelroTro.Uzytkownicy
         {
             InitializeComponent();
             Teksty = new CLKomunikaty();
-            PrzyspiszTekstyDoKontrolek();
+            PrzypiszTekstyDoKontrolek();
             WypelnijCombo();
             UstawUprawnienia();
         }
@@ -127,21 +127,21 @@ namespace SelroTro.Uzytkownicy
         }
 
 
-        private void PrzyspiszTekstyDoKontrolek()
+        private void PrzypiszTekstyDoKontrolek()
         {
             Text = Teksty.ZwrocTekst(344);
-            lbNazwiskoImie.Text = Teksty.ZwrocTekst(327);
+            lbNazwiskoImie.Text = Teksty.ZwrocTekst((int)CLTeksty.NazwIImie);
             lbSkrot.Text = Teksty.ZwrocTekst(328);
-            lbTelefon.Text = Teksty.ZwrocTekst(331);
-            lbEmail.Text = Teksty.ZwrocTekst(330);
+            lbTelefon.Text = Teksty.ZwrocTekst((int)CLTeksty.Telefon);
+            lbEmail.Text = Teksty.ZwrocTekst((int)CLTeksty.Email);
             lbBlokada.Text = Teksty.ZwrocTekst(332);
 
-            lbLogin.Text = Teksty.ZwrocTekst(333);
-            lbLoginSA.Text = Teksty.ZwrocTekst(333);
+            lbLogin.Text = Teksty.ZwrocTekst((int)CLTeksty.Login);
+            lbLoginSA.Text = Teksty.ZwrocTekst((int)CLTeksty.Login);
             lbHaslo.Text = Teksty.ZwrocTekst(334);
             lbHaslo2.Text = Teksty.ZwrocTekst(334);
             lbWinLogin.Text = Teksty.ZwrocTekst(335);
-            lbProfilUzyt.Text = Teksty.ZwrocTekst(336);
+            lbProfilUzyt.Text = Teksty.ZwrocTekst((int)CLTeksty.NazwaProfil);
 
 
 
@@ -156,7 +156,7 @@ namespace SelroTro.Uzytkownicy
             tabPage2.Text = Teksty.ZwrocTekst(354);
             tabPage1.Text = ProfiResource.DanePodstawowe;
             btZapisz.Text = ProfiResource.Zapisz;
-            btZamknij.Text = Teksty.ZwrocTekst(109);
+            btZamknij.Text = Teksty.ZwrocTekst((int)CLTeksty.Zamknij);
             btDodaj.Text = Teksty.ZwrocTekst(97);
             btUsun.Text = Teksty.ZwrocTekst(99);
             btUprawnienie.Text = Teksty.ZwrocTekst(803);
@@ -246,7 +246,7 @@ namespace SelroTro.Uzytkownicy
                     }
             }
 
-            loginDataForSA = CreateJasonToSave();
+            loginDataForSA = CreateJsonToSave();
 
             char wynik = ' ';
             switch (trybEdycji)
@@ -327,7 +327,7 @@ namespace SelroTro.Uzytkownicy
 
         private char EdytujUzytkownika()
         {
-            string haslo = "";
+            string haslo;
             // A new password is taken only when the confirmation box was enabled by typing into
             // edHaslo; otherwise the stored password is passed back unchanged.
             if (edHaslo.Text == edHaslo2.Text && edHaslo2.Enabled)
@@ -522,12 +522,10 @@ namespace SelroTro.Uzytkownicy
         /// Packs the external-service login and password into the JSON form that
         /// WypelnijDaneDoEdycji reads back.
         /// </summary>
-        string CreateJasonToSave()
+        string CreateJsonToSave()
         {
-            string jsonToSave = "";
             var accessDataSA = new LoginCredentials<string, string>(edLoginSA.Text, edHasloSA.Text);
-            jsonToSave = JSONHelper.ToJSON(accessDataSA);
-            return jsonToSave;
+            return JSONHelper.ToJSON(accessDataSA);
         }
 
         protected override void Dispose(bool disposing)
