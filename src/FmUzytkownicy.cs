@@ -165,23 +165,23 @@ namespace SelroTro.Uzytkownicy
 
         private void UstawPrzyciski()
         {
-            ContainerListViewItem list = null;
+            ContainerListViewItem item = null;
             CLUzytkownik tag = null;
             if (tvUzytkownicy.SelectedItems.Count > 0)
             {
-                list = tvUzytkownicy.SelectedItems[0];
-                tag = (CLUzytkownik)list.Tag;
+                item = tvUzytkownicy.SelectedItems[0];
+                tag = (CLUzytkownik)item.Tag;
             }
             anDodaj.Enabled = true;
             anEdytuj.Enabled = false;
 
             // Users with Id 0, 1 and 2 can never be edited or deleted from this list.
-            if (list != null && tag.Uzyt_id != 1 && tag.Uzyt_id != 2 && tag.Uzyt_id != 0)
+            if (item != null && tag.Uzyt_id != 1 && tag.Uzyt_id != 2 && tag.Uzyt_id != 0)
             {
                 anEdytuj.Enabled = true;
             }
             anUsun.Enabled = false;
-            if (list != null && tag.Uzyt_id != 1 && tag.Uzyt_id != 2 && tag.Uzyt_id != 0)
+            if (item != null && tag.Uzyt_id != 1 && tag.Uzyt_id != 2 && tag.Uzyt_id != 0)
             {
                 anUsun.Enabled = true;
             }
