@@ -31,24 +31,6 @@ namespace SelroTro.Uzytkownicy.Helpers
             }
         }
 
-        private CheckState SetCheckBoxState(int currentCheckNumber, int maxCountOfChecks)
-        {
-            if (currentCheckNumber == 0 && maxCountOfChecks == 0)
-            {
-                return CheckState.Unchecked;
-            }
-            else if (currentCheckNumber > 0 && currentCheckNumber == maxCountOfChecks)
-            {
-                return CheckState.Checked;
-            }
-            else if (currentCheckNumber > 0)
-            {
-                return CheckState.Indeterminate;
-            }
-
-            return CheckState.Unchecked;
-        }
-
         /// <summary>
         /// Sets the box of every node below item and returns the sum of its children's states. It
         /// also adds this item's own state to number, so the caller can total its children. The sum
